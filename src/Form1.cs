@@ -1,5 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 
@@ -41,12 +46,9 @@ namespace keymat_usb_encoder
 				ledColourCbox.Enabled = btnEnabled;
 			}
 			
-			// With bit 4 clear, this branch also enables the jack LED box. Because it runs after
-			// the bit 1 check, it overrides that result.
 			if ((prev_options_fitted & 4) == 0){
 				buzzerCbox.Enabled = true;
 				buzzerPeriodCbox.Enabled = true;
-				ledColourCbox.Enabled = true;
 			} else {
 				buzzerCbox.Enabled = btnEnabled;
 				buzzerPeriodCbox.Enabled = btnEnabled;
@@ -92,13 +94,13 @@ namespace keymat_usb_encoder
 						switch (noOfWayKeypad)
 						{
 							case 0:
-                                ez4set.pictureBox1.Image = Image.FromFile(Environment.CurrentDirectory + @"\ezkey5Way.jpg");
+                                ez4set.pictureBox1.Image = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "ezkey5Way.jpg"));
 								break;
 							case 1:
-                                ez4set.pictureBox1.Image = Image.FromFile(Environment.CurrentDirectory + @"\ezkey6Way.jpg");
+                                ez4set.pictureBox1.Image = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "ezkey6Way.jpg"));
 								break;
 							default:
-                                ez4set.pictureBox1.Image = Image.FromFile(Environment.CurrentDirectory + @"\ezkey8Way.jpg");
+                                ez4set.pictureBox1.Image = Image.FromFile(Path.Combine(Environment.CurrentDirectory, "ezkey8Way.jpg"));
 								break;
 						}
 
@@ -146,9 +148,9 @@ namespace keymat_usb_encoder
 						
                         int k1_code = keyCodeArray[(((0) * 2) + 1)];
 						ez4set.currentK1Code = k1_code;
-						// Codes below 0x0F get an extra leading zero, so 10 shows as "0x0A" while
+						// Codes below 0x10 get an extra leading zero, so 10 shows as "0x0A" while
 						// 0x28 shows as "0x28".
-						if (k1_code < 0x0F){
+						if (k1_code < 0x10){
                             ez4set.key1Btn.Text = "0x0" + Convert.ToString(k1_code, 16).ToUpper();
 						} else {
                             ez4set.key1Btn.Text = "0x" + Convert.ToString(k1_code, 16).ToUpper();
@@ -162,7 +164,7 @@ namespace keymat_usb_encoder
 						
                         int k2_code = keyCodeArray[(((1) * 2) + 1)];
 						ez4set.currentK2Code = k2_code;
-						if (k2_code < 0x0F ){
+						if (k2_code < 0x10 ){
 							ez4set.key2Btn.Text = "0x0" + Convert.ToString(k2_code, 16).ToUpper();
 						} else {
 							ez4set.key2Btn.Text = "0x" + Convert.ToString(k2_code, 16).ToUpper();
@@ -176,7 +178,7 @@ namespace keymat_usb_encoder
 						
                         int k3_code = keyCodeArray[(((2) * 2) + 1)];
 						ez4set.currentK3Code = k3_code;
-						if (k3_code < 0x0F){
+						if (k3_code < 0x10){
 							ez4set.key3Btn.Text = "0x0" + Convert.ToString(k3_code, 16).ToUpper();
 						} else {
 							ez4set.key3Btn.Text = "0x" + Convert.ToString(k3_code, 16).ToUpper();
@@ -190,7 +192,7 @@ namespace keymat_usb_encoder
 						
                         int k4_code = keyCodeArray[(((3) * 2) + 1)];
 						ez4set.currentK4Code = k4_code;
-						if (k4_code < 0x0F){
+						if (k4_code < 0x10){
 							ez4set.key4Btn.Text = "0x0" + Convert.ToString(k4_code, 16).ToUpper();
 						} else {
 							ez4set.key4Btn.Text = "0x" + Convert.ToString(k4_code, 16).ToUpper();
@@ -204,7 +206,7 @@ namespace keymat_usb_encoder
 						
                         int k5_code = keyCodeArray[(((4) * 2) + 1)];
 						ez4set.currentK5Code = k5_code;
-						if (k5_code < 0x0F ){
+						if (k5_code < 0x10 ){
 							ez4set.key5Btn.Text = "0x0" + Convert.ToString(k5_code, 16).ToUpper();
 						} else {
 							ez4set.key5Btn.Text = "0x" + Convert.ToString(k5_code, 16).ToUpper();
@@ -218,7 +220,7 @@ namespace keymat_usb_encoder
 						
                         int k6_code = keyCodeArray[(((5) * 2) + 1)];
 						ez4set.currentK6Code = k6_code;
-						if (k6_code < 0x0F){
+						if (k6_code < 0x10){
 							ez4set.key6Btn.Text = "0x0" + Convert.ToString(k6_code, 16).ToUpper();
 						} else {
 							ez4set.key6Btn.Text = "0x" + Convert.ToString(k6_code, 16).ToUpper();
@@ -232,7 +234,7 @@ namespace keymat_usb_encoder
 						
                         int k7_code = keyCodeArray[(((6) * 2) + 1)];
 						ez4set.currentK7Code = k7_code;
-						if (k7_code < 0x0F){
+						if (k7_code < 0x10){
 							ez4set.key7Btn.Text = "0x0" + Convert.ToString(k7_code, 16).ToUpper();
 						} else {
 							ez4set.key7Btn.Text = "0x" + Convert.ToString(k7_code, 16).ToUpper();
@@ -246,7 +248,7 @@ namespace keymat_usb_encoder
 						
                         int k8_code = keyCodeArray[(((7) * 2) + 1)];
 						ez4set.currentK8Code = k8_code;
-						if (k8_code < 0x0F){
+						if (k8_code < 0x10){
 							ez4set.key8Btn.Text = "0x0" + Convert.ToString(k8_code, 16).ToUpper();
 						} else {
 							ez4set.key8Btn.Text = "0x" + Convert.ToString(k8_code, 16).ToUpper();
@@ -262,7 +264,7 @@ namespace keymat_usb_encoder
 						
                         int k9_code = keyCodeArray[(((8) * 2) + 1)];
 						ez4set.currentK9Code = k9_code;
-						if (k9_code < 0x0F){
+						if (k9_code < 0x10){
 							ez4set.key9Btn.Text = "0x0" + Convert.ToString(k9_code, 16).ToUpper();
 						} else {
 							ez4set.key9Btn.Text = "0x" + Convert.ToString(k9_code, 16).ToUpper();
@@ -276,7 +278,7 @@ namespace keymat_usb_encoder
 						
                         int k10_code = keyCodeArray[(((9) * 2) + 1)];
 						ez4set.currentK10Code = k10_code;
-						if (k10_code < 0x0F){
+						if (k10_code < 0x10){
 							ez4set.key10Btn.Text = "0x0" + Convert.ToString(k10_code, 16).ToUpper();
 						} else {
 							ez4set.key10Btn.Text = "0x" + Convert.ToString(k10_code, 16).ToUpper();
@@ -301,7 +303,7 @@ namespace keymat_usb_encoder
 						
                         int code2 = keyCodeArray[(((0) * 2) + 1)];
 						ez12set.currentK1Code = code2;
-						if (code2 < 0x0F) {
+						if (code2 < 0x10) {
 							ez12set.key1Btn.Text = "0x0" + Convert.ToString(code2, 16).ToUpper();
 						} else {
 							ez12set.key1Btn.Text = "0x" + Convert.ToString(code2, 16).ToUpper();
@@ -316,7 +318,7 @@ namespace keymat_usb_encoder
 						
                         int code4 = keyCodeArray[(((1) * 2) + 1)];
 						ez12set.currentK2Code = code4;
-						if (code4 < 0x0F) {
+						if (code4 < 0x10) {
 							ez12set.key2Btn.Text = "0x0" + Convert.ToString(code4, 16).ToUpper();
 						} else {
 							ez12set.key2Btn.Text = "0x" + Convert.ToString(code4, 16).ToUpper();
@@ -331,7 +333,7 @@ namespace keymat_usb_encoder
 						
                         int code6 = keyCodeArray[(((2) * 2) + 1)];
 						ez12set.currentK3Code = code6;
-						if (code6 < 0x0F){
+						if (code6 < 0x10){
 							ez12set.key3Btn.Text = "0x0" + Convert.ToString(code6, 16).ToUpper();
 						} else {
 							ez12set.key3Btn.Text = "0x" + Convert.ToString(code6, 16).ToUpper();
@@ -346,7 +348,7 @@ namespace keymat_usb_encoder
 						
                         int code8 = keyCodeArray[(((3) * 2) + 1)];
 						ez12set.currentK4Code = code8;
-						if (code8 < 0x0F){
+						if (code8 < 0x10){
 							ez12set.key4Btn.Text = "0x0" + Convert.ToString(code8, 16).ToUpper();
 						} else {
 							ez12set.key4Btn.Text = "0x" + Convert.ToString(code8, 16).ToUpper();
@@ -361,7 +363,7 @@ namespace keymat_usb_encoder
 						
                         int code10 = keyCodeArray[(((4) * 2) + 1)];
 						ez12set.currentK5Code = code10;
-						if (code10 < 0x0F){
+						if (code10 < 0x10){
 							ez12set.key5Btn.Text = "0x0" + Convert.ToString(code10, 16).ToUpper();
 						} else {
 							ez12set.key5Btn.Text = "0x" + Convert.ToString(code10, 16).ToUpper();
@@ -376,7 +378,7 @@ namespace keymat_usb_encoder
 						
                         int code12 = keyCodeArray[(((5) * 2) + 1)];
 						ez12set.currentK6Code = code12;
-						if (code12 < 0x0F){
+						if (code12 < 0x10){
 							ez12set.key6Btn.Text = "0x0" + Convert.ToString(code12, 16).ToUpper();
 						} else {
 							ez12set.key6Btn.Text = "0x" + Convert.ToString(code12, 16).ToUpper();
@@ -391,7 +393,7 @@ namespace keymat_usb_encoder
 						
                         int code14 = keyCodeArray[(((6) * 2) + 1)];
 						ez12set.currentK7Code = code14;
-						if (code14 < 0x0F){
+						if (code14 < 0x10){
 							ez12set.key7Btn.Text = "0x0" + Convert.ToString(code14, 16).ToUpper();
 						} else {
 							ez12set.key7Btn.Text = "0x" + Convert.ToString(code14, 16).ToUpper();
@@ -406,7 +408,7 @@ namespace keymat_usb_encoder
 						
                         int code16 = keyCodeArray[(((7) * 2) + 1)];
 						ez12set.currentK8Code = code16;
-						if (code16 < 0x0F){
+						if (code16 < 0x10){
 							ez12set.key8Btn.Text = "0x0" + Convert.ToString(code16, 16).ToUpper();
 						} else {
 							ez12set.key8Btn.Text = "0x" + Convert.ToString(code16, 16).ToUpper();
@@ -421,7 +423,7 @@ namespace keymat_usb_encoder
 						
                         int code18 = keyCodeArray[(((8) * 2) + 1)];
 						ez12set.currentK9Code = code18;
-						if (code18 < 0x0F){
+						if (code18 < 0x10){
 							ez12set.key9Btn.Text = "0x0" + Convert.ToString(code18, 16).ToUpper();
 						} else {
 							ez12set.key9Btn.Text = "0x" + Convert.ToString(code18, 16).ToUpper();
@@ -436,7 +438,7 @@ namespace keymat_usb_encoder
 						
                         int code20 = keyCodeArray[(((9) * 2) + 1)];
 						ez12set.currentK10Code = code20;
-						if (code20 < 0x0F){
+						if (code20 < 0x10){
 							ez12set.key10Btn.Text = "0x0" + Convert.ToString(code20, 16).ToUpper();
 						} else {
 							ez12set.key10Btn.Text = "0x" + Convert.ToString(code20, 16).ToUpper();
@@ -451,7 +453,7 @@ namespace keymat_usb_encoder
 						
                         int code22 = keyCodeArray[(((10) * 2) + 1)];
 						ez12set.currentK11Code = code22;
-						if (code22 < 0x0F){
+						if (code22 < 0x10){
 							ez12set.key11Btn.Text = "0x0" + Convert.ToString(code22, 16).ToUpper();
 						} else {
 							ez12set.key11Btn.Text = "0x" + Convert.ToString(code22, 16).ToUpper();
@@ -466,7 +468,7 @@ namespace keymat_usb_encoder
 						
                         int code24 = keyCodeArray[(((11) * 2) + 1)];
 						ez12set.currentK12Code = code24;
-						if (code24 < 0x0F){
+						if (code24 < 0x10){
 							ez12set.key12Btn.Text = "0x0" + Convert.ToString(code24, 16).ToUpper();
 						} else {
 							ez12set.key12Btn.Text = "0x" + Convert.ToString(code24, 16).ToUpper();
@@ -489,7 +491,7 @@ namespace keymat_usb_encoder
 						
                         int k_code1 = keyCodeArray[(((0) * 2) + 1)];
 						ez16set.currentK1Code = k_code1;
-						if (k_code1 < 0x0F){
+						if (k_code1 < 0x10){
 							ez16set.key1Btn.Text = "0x0" + Convert.ToString(k_code1, 16).ToUpper();
 						} else {
 							ez16set.key1Btn.Text = "0x" + Convert.ToString(k_code1, 16).ToUpper();
@@ -504,7 +506,7 @@ namespace keymat_usb_encoder
 						
                         int k_code2 = keyCodeArray[(((1) * 2) + 1)];
 						ez16set.currentK2Code = k_code2;
-						if (k_code2 < 0x0F){
+						if (k_code2 < 0x10){
 							ez16set.key2Btn.Text = "0x0" + Convert.ToString(k_code2, 16).ToUpper();
 						} else {
 							ez16set.key2Btn.Text = "0x" + Convert.ToString(k_code2, 16).ToUpper();
@@ -519,7 +521,7 @@ namespace keymat_usb_encoder
 						
                         int k_code3 = keyCodeArray[(((2) * 2) + 1)];
 						ez16set.currentK3Code = k_code3;
-						if (k_code3 < 0x0F){
+						if (k_code3 < 0x10){
 							ez16set.key3Btn.Text = "0x0" + Convert.ToString(k_code3, 16).ToUpper();
 						} else {
 							ez16set.key3Btn.Text = "0x" + Convert.ToString(k_code3, 16).ToUpper();
@@ -534,7 +536,7 @@ namespace keymat_usb_encoder
 						
                         int k_code4 = keyCodeArray[(((3) * 2) + 1)];
 						ez16set.currentK4Code = k_code4;
-						if (k_code4 < 0x0F){
+						if (k_code4 < 0x10){
 							ez16set.key4Btn.Text = "0x0" + Convert.ToString(k_code4, 16).ToUpper();
 						} else {
 							ez16set.key4Btn.Text = "0x" + Convert.ToString(k_code4, 16).ToUpper();
@@ -549,7 +551,7 @@ namespace keymat_usb_encoder
 						
                         int k_code5 = keyCodeArray[(((4) * 2) + 1)];
 						ez16set.currentK5Code = k_code5;
-						if (k_code5 < 0x0F){
+						if (k_code5 < 0x10){
 							ez16set.key5Btn.Text = "0x0" + Convert.ToString(k_code5, 16).ToUpper();
 						} else {
 							ez16set.key5Btn.Text = "0x" + Convert.ToString(k_code5, 16).ToUpper();
@@ -564,7 +566,7 @@ namespace keymat_usb_encoder
 						
                         int k_code6 = keyCodeArray[(((5) * 2) + 1)];
 						ez16set.currentK6Code = k_code6;
-						if (k_code6 < 0x0F){
+						if (k_code6 < 0x10){
 							ez16set.key6Btn.Text = "0x0" + Convert.ToString(k_code6, 16).ToUpper();
 						} else {
 							ez16set.key6Btn.Text = "0x" + Convert.ToString(k_code6, 16).ToUpper();
@@ -579,7 +581,7 @@ namespace keymat_usb_encoder
 						
                         int k_code7 = keyCodeArray[(((6) * 2) + 1)];
 						ez16set.currentK7Code = k_code7;
-						if (k_code7 < 0x0F){
+						if (k_code7 < 0x10){
 							ez16set.key7Btn.Text = "0x0" + Convert.ToString(k_code7, 16).ToUpper();
 						} else {
 							ez16set.key7Btn.Text = "0x" + Convert.ToString(k_code7, 16).ToUpper();
@@ -594,7 +596,7 @@ namespace keymat_usb_encoder
 						
                         int k_code8 = keyCodeArray[(((7) * 2) + 1)];
 						ez16set.currentK8Code = k_code8;
-						if (k_code8 < 0x0F){
+						if (k_code8 < 0x10){
 							ez16set.key8Btn.Text = "0x0" + Convert.ToString(k_code8, 16).ToUpper();
 						} else {
 							ez16set.key8Btn.Text = "0x" + Convert.ToString(k_code8, 16).ToUpper();
@@ -609,7 +611,7 @@ namespace keymat_usb_encoder
 						
                         int k_code9 = keyCodeArray[(((8) * 2) + 1)];
 						ez16set.currentK9Code = k_code9;
-						if (k_code9 < 0x0F){
+						if (k_code9 < 0x10){
 							ez16set.key9Btn.Text = "0x0" + Convert.ToString(k_code9, 16).ToUpper();
 						} else {
 							ez16set.key9Btn.Text = "0x" + Convert.ToString(k_code9, 16).ToUpper();
@@ -624,7 +626,7 @@ namespace keymat_usb_encoder
 						
                         int k_code10 = keyCodeArray[(((9) * 2) + 1)];
 						ez16set.currentK10Code = k_code10;
-						if (k_code10 < 0x0F){
+						if (k_code10 < 0x10){
 							ez16set.key10Btn.Text = "0x0" + Convert.ToString(k_code10, 16).ToUpper();
 						} else {
 							ez16set.key10Btn.Text = "0x" + Convert.ToString(k_code10, 16).ToUpper();
@@ -639,7 +641,7 @@ namespace keymat_usb_encoder
 						
                         int k_code11 = keyCodeArray[(((10) * 2) + 1)];
 						ez16set.currentK11Code = k_code11;
-						if (k_code11 < 0x0F){
+						if (k_code11 < 0x10){
 							ez16set.key11Btn.Text = "0x0" + Convert.ToString(k_code11, 16).ToUpper();
 						} else {
 							ez16set.key11Btn.Text = "0x" + Convert.ToString(k_code11, 16).ToUpper();
@@ -654,7 +656,7 @@ namespace keymat_usb_encoder
 						
                         int k_code12 = keyCodeArray[(((11) * 2) + 1)];
 						ez16set.currentK12Code = k_code12;
-						if (k_code12 < 0x0F){
+						if (k_code12 < 0x10){
 							ez16set.key12Btn.Text = "0x0" + Convert.ToString(k_code12, 16).ToUpper();
 						} else {
 							ez16set.key12Btn.Text = "0x" + Convert.ToString(k_code12, 16).ToUpper();
@@ -669,7 +671,7 @@ namespace keymat_usb_encoder
 						
                         int k_code13 = keyCodeArray[(((12) * 2) + 1)];
 						ez16set.currentK13Code = k_code13;
-						if (k_code13 < 0x0F){
+						if (k_code13 < 0x10){
 							ez16set.key13Btn.Text = "0x0" + Convert.ToString(k_code13, 16).ToUpper();
 						} else {
 							ez16set.key13Btn.Text = "0x" + Convert.ToString(k_code13, 16).ToUpper();
@@ -684,7 +686,7 @@ namespace keymat_usb_encoder
 						
                         int k_code14 = keyCodeArray[(((13) * 2) + 1)];
 						ez16set.currentK14Code = k_code14;
-						if (k_code14 < 0x0F){
+						if (k_code14 < 0x10){
 							ez16set.key14Btn.Text = "0x0" + Convert.ToString(k_code14, 16).ToUpper();
 						} else {
 							ez16set.key14Btn.Text = "0x" + Convert.ToString(k_code14, 16).ToUpper();
@@ -699,7 +701,7 @@ namespace keymat_usb_encoder
 						
                         int k_code15 = keyCodeArray[(((14) * 2) + 1)];
 						ez16set.currentK15Code = k_code15;
-						if (k_code15 < 0x0F){
+						if (k_code15 < 0x10){
 							ez16set.key15Btn.Text = "0x0" + Convert.ToString(k_code15, 16).ToUpper();
 						} else {
 							ez16set.key15Btn.Text = "0x" + Convert.ToString(k_code15, 16).ToUpper();
@@ -714,7 +716,7 @@ namespace keymat_usb_encoder
 						
 						int k_code16 = keyCodeArray[(((15) * 2) + 1)];
 						ez16set.currentK16Code = k_code16;
-						if (k_code16 < 0x0F){
+						if (k_code16 < 0x10){
 							ez16set.key16Btn.Text = "0x0" + Convert.ToString(k_code16, 16).ToUpper();
 						} else {
 							ez16set.key16Btn.Text = "0x" + Convert.ToString(k_code16, 16).ToUpper();
@@ -788,10 +790,12 @@ namespace keymat_usb_encoder
 		public string update_modifier(int modifier)
 		{
 			// These are the standard USB HID modifier usages: 224 left control, 225 left shift,
-			// 226 left alt, 228 right control and 230 right alt. Right shift (229) and the GUI
-			// keys (227, 231) fall through to "NONE", as does any value that is not a modifier.
+			// 226 left alt, 228 right control, 229 right shift and 230 right alt. The GUI keys
+			// (227, 231) fall through to "NONE", as does any value that is not a modifier.
 			if (modifier == 225){
 				return "L SFT";
+			} else if (modifier == 229){
+				return "R SFT";
 			} else if (modifier == 224){
 				return "L CTL";
 			} else if (modifier == 228){
@@ -885,6 +889,275 @@ namespace keymat_usb_encoder
 		private void keypadTypeCbox_SelectedIndexChanged(object sender, EventArgs e)
 		{
 
+		}
+
+		private void Form1_Load(object sender, EventArgs e)
+		{
+			// Nothing is read from the pad until Scan For Device is pressed.
+		}
+
+		//
+		//Read the settings, key table, firmware version and serial number from the pad
+		//
+		public int GetDeviceStatusMessage()
+		{
+			byte[] status = Module1.hid_command(Module1.CMD_GET_STATUS);
+			if (status == null){
+				return 1;
+			}
+
+			prev_ledBrightness_index = status[2];
+			prev_jackLedBrightness_index = status[3];
+			prev_buzzer_index = status[4];
+			prev_buzzerPeriod_index = status[5];
+			prev_keypadType_index = status[6];
+			prev_options_fitted = status[7];
+			noOfWayKeypad = status[8];
+			Array.Copy(status, 9, keyCodeArray, 0, keyCodeArray.Length);
+			firmwareVersion = Encoding.ASCII.GetString(status, 41, 8).TrimEnd('\0');
+			serialNumber = Encoding.ASCII.GetString(status, 49, 15).TrimEnd('\0');
+			return 0;
+		}
+
+		//
+		//Scan For Device
+		//
+		private void button11_Click(object sender, EventArgs e)
+		{
+			if (Module1.hid_open_pad() && GetDeviceStatusMessage() == 0){
+				ShowDeviceStatus();
+			} else {
+				richTextBox1.Text = "No Nav-Pad™ found. Connect the keypad and scan again.";
+				EnableDisableFunctionButtons(false);
+			}
+		}
+
+		//
+		//Show the status read from the pad in the combo boxes and the text box
+		//
+		private void ShowDeviceStatus()
+		{
+			AddComboText(this, ledBrightnessCbox, 2, prev_ledBrightness_index, "");
+			AddComboText(this, ledColourCbox, 2, prev_jackLedBrightness_index, "");
+			AddComboText(this, buzzerCbox, 2, prev_buzzer_index, "");
+			AddComboText(this, buzzerPeriodCbox, 2, prev_buzzerPeriod_index, "");
+			// Code table indices 0-2 are the Default, Alternate and Customise tables of the
+			// 5/6/8-way pad, 3-5 those of the 12-way pad and 6-8 those of the 16-way pad.
+			AddComboText(this, keypadTypeCbox, 2, prev_keypadType_index % 3, "");
+
+			string padType = (prev_keypadType_index >= 6) ? "16Way Keypad" : (prev_keypadType_index >= 3) ? "12Way Keypad" : keypadArray[noOfWayKeypad];
+			richTextBox1.Text = "Nav-Pad™ found: " + padType + Environment.NewLine + "Firmware Version: " + firmwareVersion + "    Serial Number: " + serialNumber;
+			EnableDisableFunctionButtons(true);
+		}
+
+		//
+		//Send one setting to the pad: 1 LED brightness, 2 jack LED brightness, 3 buzzer,
+		//4 buzzer period, 5 code table. When the pad does not take it, the box goes back.
+		//
+		private bool SendSetting(byte setting, int value, ComboBox cBox, int prev_sel_index)
+		{
+			if (Module1.hid_command(Module1.CMD_SET_SETTING, setting, (byte)value) != null){
+				return true;
+			}
+			AddComboText(this, cBox, 2, prev_sel_index, "");
+			MessageBox.Show("Unable to send the setting to the Nav-Pad™.." + Environment.NewLine, "Norvane Nav-Pad™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			return false;
+		}
+
+		private void ledBrightnessCbox_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			if (SendSetting(1, ledBrightnessCbox.SelectedIndex, ledBrightnessCbox, prev_ledBrightness_index)){
+				prev_ledBrightness_index = ledBrightnessCbox.SelectedIndex;
+			}
+		}
+
+		private void ledColourCbox_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			if (SendSetting(2, ledColourCbox.SelectedIndex, ledColourCbox, prev_jackLedBrightness_index)){
+				prev_jackLedBrightness_index = ledColourCbox.SelectedIndex;
+			}
+		}
+
+		private void buzzerCbox_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			if (SendSetting(3, buzzerCbox.SelectedIndex, buzzerCbox, prev_buzzer_index)){
+				prev_buzzer_index = buzzerCbox.SelectedIndex;
+			}
+		}
+
+		private void buzzerPeriodCbox_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			if (SendSetting(4, buzzerPeriodCbox.SelectedIndex, buzzerPeriodCbox, prev_buzzerPeriod_index)){
+				prev_buzzerPeriod_index = buzzerPeriodCbox.SelectedIndex;
+			}
+		}
+
+		private void keypadTypeCbox_SelectionChangeCommitted(object sender, EventArgs e)
+		{
+			// The pad keeps its family, and only the table within it changes.
+			int table_index = (prev_keypadType_index / 3) * 3 + keypadTypeCbox.SelectedIndex;
+			if (SendSetting(5, table_index, keypadTypeCbox, prev_keypadType_index % 3)){
+				prev_keypadType_index = table_index;
+			}
+		}
+
+		//
+		//Save Changes: the pad stores its settings and key table, and the configuration file
+		//takes what was stored
+		//
+		private void button8_Click(object sender, EventArgs e)
+		{
+			if (Module1.hid_command(Module1.CMD_STORE) == null || GetDeviceStatusMessage() != 0){
+				MessageBox.Show("Save Changes-Unable to store the settings in the Nav-Pad™.." + Environment.NewLine, "Norvane Nav-Pad™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			} else {
+				WriteCfgFile();
+			}
+		}
+
+		//
+		//Reset To Factory Default
+		//
+		private void button9_Click(object sender, EventArgs e)
+		{
+			if (Module1.hid_command(Module1.CMD_FACTORY_RESET) == null || GetDeviceStatusMessage() != 0){
+				MessageBox.Show("Reset To Factory Default-Unable to reset the Nav-Pad™.." + Environment.NewLine, "Norvane Nav-Pad™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			} else {
+				ShowDeviceStatus();
+			}
+		}
+
+		//
+		//The configuration file beside the exe: the five settings, in SendSetting's order, and
+		//the key table
+		//
+		public static string CfgFileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "USBUtilityCfg.ini");
+		static readonly string[] cfgSettingNames = new string[] { "LedBrightness", "JackLedBrightness", "Buzzer", "BuzzerPeriod", "CodeTable" };
+		static readonly int[] cfgSettingMax = new int[] { 9, 9, 1, 8, 8 };
+
+		//Returns the five settings followed by the 32 bytes of the key table, or null when the
+		//file holds no such configuration
+		public static byte[] ReadCfgFile(string fileName)
+		{
+			Dictionary<string, string> values = new Dictionary<string, string>();
+			foreach (string line in File.ReadAllLines(fileName)){
+				string[] pair = line.Split('=');
+				if (pair.Length == 2){
+					values[pair[0].Trim()] = pair[1].Trim();
+				}
+			}
+			if (!values.ContainsKey("KeyTable")){
+				return null;
+			}
+
+			string[] texts = cfgSettingNames.Select(name => values.ContainsKey(name) ? values[name] : "").Concat(values["KeyTable"].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).ToArray();
+			byte[] cfg = new byte[texts.Length];
+			for (int i = 0; i < texts.Length; i++){
+				if (!byte.TryParse(texts[i], (i < 5) ? NumberStyles.None : NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out cfg[i]) || (i < 5 && cfg[i] > cfgSettingMax[i])){
+					return null;
+				}
+			}
+			return (cfg.Length == 5 + 32) ? cfg : null;
+		}
+
+		private void WriteCfgFile()
+		{
+			int[] settings = new int[] { prev_ledBrightness_index, prev_jackLedBrightness_index, prev_buzzer_index, prev_buzzerPeriod_index, prev_keypadType_index };
+			StringBuilder text = new StringBuilder("[Nav-Pad]" + Environment.NewLine);
+			for (int i = 0; i < 5; i++){
+				text.AppendLine(cfgSettingNames[i] + "=" + settings[i]);
+			}
+			text.AppendLine("KeyTable=" + BitConverter.ToString(keyCodeArray).Replace('-', ' '));
+			File.WriteAllText(CfgFileName, text.ToString());
+		}
+
+		//
+		//Import Cfg File
+		//
+		private void aboutStormUSBEncoderConfiguratorToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (openFileDialogBrowse.ShowDialog() == DialogResult.OK){
+				ImportCfgFile(openFileDialogBrowse.FileName);
+			}
+		}
+
+		public void ImportCfgFile(string fileName)
+		{
+			if (ReadCfgFile(fileName) == null){
+				MessageBox.Show("Import Cfg File-" + fileName + " holds no Nav-Pad™ configuration.." + Environment.NewLine, "Norvane Nav-Pad™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			} else {
+				File.Copy(fileName, CfgFileName, true);
+			}
+		}
+
+		//
+		//Export Cfg File
+		//
+		private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+		{
+			if (folderBrowserDialog1.ShowDialog() == DialogResult.OK){
+				ExportCfgFile(folderBrowserDialog1.SelectedPath);
+			}
+		}
+
+		public void ExportCfgFile(string folder)
+		{
+			File.Copy(CfgFileName, Path.Combine(folder, Path.GetFileName(CfgFileName)), true);
+		}
+
+		//
+		//Reset From Configuration File
+		//
+		private void button3_Click(object sender, EventArgs e)
+		{
+			if (!Module1.hid_open_pad()){
+				MessageBox.Show("Reset From Configuration File-No Nav-Pad™ found.." + Environment.NewLine, "Norvane Nav-Pad™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+
+			byte[] cfg = ReadCfgFile(CfgFileName);
+			bool sent = (cfg != null);
+			for (byte setting = 1; sent && setting <= 5; setting++){
+				sent = Module1.hid_command(Module1.CMD_SET_SETTING, setting, cfg[setting - 1]) != null;
+			}
+			if (sent && Module1.hid_command(Module1.CMD_SET_KEYTABLE, cfg.Skip(5).ToArray()) != null && GetDeviceStatusMessage() == 0){
+				ShowDeviceStatus();
+			} else {
+				MessageBox.Show("Reset From Configuration File-Unable to send " + CfgFileName + " to the Nav-Pad™.." + Environment.NewLine, "Norvane Nav-Pad™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+			}
+		}
+
+		//
+		//Update Nav-Pad Keypad Firmware
+		//
+		private void btnLoadFirmware_MouseClick(object sender, MouseEventArgs e)
+		{
+			string filter = openFileDialogBrowse.Filter;
+			openFileDialogBrowse.Filter = "Firmware files (*.bin;*.hex)|*.bin;*.hex|All files (*.*)|*.*";
+			if (openFileDialogBrowse.ShowDialog() == DialogResult.OK){
+				LoadFirmware(openFileDialogBrowse.FileName);
+			}
+			openFileDialogBrowse.Filter = filter;
+		}
+
+		//Sends the image in reports: a start with its length, blocks of up to 62 bytes, an end
+		public void LoadFirmware(string fileName)
+		{
+			if (!Module1.hid_open_pad()){
+				richTextBox1.Text = "Firmware update-No Nav-Pad™ found, nothing was sent.";
+				return;
+			}
+
+			byte[] image = File.ReadAllBytes(fileName);
+			bool sent = Module1.hid_command(Module1.CMD_FIRMWARE_START, BitConverter.GetBytes(image.Length)) != null;
+			for (int offset = 0; sent && offset < image.Length; offset += 62){
+				byte[] block = new byte[] { (byte)Math.Min(62, image.Length - offset) }.Concat(image.Skip(offset).Take(62)).ToArray();
+				sent = Module1.hid_command(Module1.CMD_FIRMWARE_BLOCK, block) != null;
+			}
+			if (sent && Module1.hid_command(Module1.CMD_FIRMWARE_END) != null){
+				richTextBox1.Text = "Firmware update done: " + image.Length + " bytes of " + Path.GetFileName(fileName) + " sent to the Nav-Pad™.";
+			} else {
+				richTextBox1.Text = "Firmware update failed: the Nav-Pad™ did not take " + Path.GetFileName(fileName) + ".";
+			}
 		}
 	}
 	
