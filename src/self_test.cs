@@ -28,8 +28,8 @@ namespace keymat_usb_encoder
 			//label1
 			//
 			this.label1.Location = new System.Drawing.Point(12, 12);
-			this.label1.Size = new System.Drawing.Size(296, 20);
-			this.label1.Text = "Press the Nav-Pad™ keys: each key press is listed below.";
+			this.label1.Size = new System.Drawing.Size(296, 24);
+			this.label1.Text = "Press the Nav-Pad™ keys: each press is listed below.";
 			//
 			//keyListBox
 			//
