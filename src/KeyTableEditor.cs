@@ -89,15 +89,20 @@ namespace keymat_usb_encoder
 		}
 
 		//The text of a key code, as Form1 writes it
-		public static string CodeText(int code)
+		private static string CodeText(int code)
 		{
 			return ((code < 0x10) ? "0x0" : "0x") + Convert.ToString(code, 16).ToUpper();
 		}
 
-		//The name of modifier n, which stands for usage n + 223, 0 for none
+		//Modifier n stands for usage n + 223, 0 for none
+		private static int ModifierUsage(int modifier)
+		{
+			return (modifier == 0) ? 0 : modifier + 223;
+		}
+
 		private string ModifierName(int modifier)
 		{
-			return ((Form1)this.Owner).update_modifier((modifier == 0) ? 0 : modifier + 223);
+			return ((Form1)this.Owner).update_modifier(ModifierUsage(modifier));
 		}
 
 		private void KeyTableEditor_Load(object sender, EventArgs e)
@@ -151,7 +156,7 @@ namespace keymat_usb_encoder
 		{
 			for (int n = 1; n <= keyCount; n++){
 				int modifier = (int)this["currentM" + n + "Code"];
-				Form1.keyCodeArray[((n - 1) * 2) + 0] = (byte)((modifier == 0) ? 0 : modifier + 223);
+				Form1.keyCodeArray[((n - 1) * 2) + 0] = (byte)ModifierUsage(modifier);
 				Form1.keyCodeArray[((n - 1) * 2) + 1] = (byte)(int)this["currentK" + n + "Code"];
 			}
 			if (Module1.hid_command(Module1.CMD_SET_KEYTABLE, Form1.keyCodeArray) != null){
