@@ -31,8 +31,8 @@ namespace keymat_usb_encoder
 			//
 			for (int n = 1; n <= keyCount; n++){
 				Point location = KeyLocation(n);
-				GetType().GetField("key" + n + "Btn").SetValue(this, NewButton(n, location, this.keyBtn_Click));
-				GetType().GetField("modifierBtn" + n).SetValue(this, NewButton(n, new Point(location.X, location.Y + 28), this.modifierBtn_Click));
+				this["key" + n + "Btn"] = NewButton(n, location, this.keyBtn_Click);
+				this["modifierBtn" + n] = NewButton(n, new Point(location.X, location.Y + 28), this.modifierBtn_Click);
 			}
 			int bottom = 0;
 			foreach (Control control in this.Controls){
