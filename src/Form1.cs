@@ -17,7 +17,7 @@ namespace keymat_usb_encoder
 		private void button10_Click(object sender, EventArgs e)
 		{
             //Close the port
-            if ((Module1.hid_handle != ((IntPtr)0))){
+            if (Module1.hid_handle != IntPtr.Zero){
                 // The handle is closed only when it is nonzero, so exiting before a device was
                 // found skips the HID call. The File menu Exit runs the same sequence, so keep
                 // both in step.
@@ -878,7 +878,7 @@ namespace keymat_usb_encoder
 		private void exitToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
             //Close the port
-            if ((Module1.hid_handle != ((IntPtr)0))){
+            if (Module1.hid_handle != IntPtr.Zero){
                 // This mirrors the Exit button handler and should stay identical to it.
                 Module1.hid_exit_safely(Module1.hid_handle);
             }
