@@ -1052,18 +1052,18 @@ namespace keymat_usb_encoder
 			string[] texts = cfgSettingNames.Select(name => values.ContainsKey(name) ? values[name] : "").Concat(values["KeyTable"].Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).ToArray();
 			byte[] cfg = new byte[texts.Length];
 			for (int i = 0; i < texts.Length; i++){
-				if (!byte.TryParse(texts[i], (i < 5) ? NumberStyles.None : NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out cfg[i]) || (i < 5 && cfg[i] > cfgSettingMax[i])){
+				if (!byte.TryParse(texts[i], (i < cfgSettingNames.Length) ? NumberStyles.None : NumberStyles.AllowHexSpecifier, CultureInfo.InvariantCulture, out cfg[i]) || (i < cfgSettingNames.Length && cfg[i] > cfgSettingMax[i])){
 					return null;
 				}
 			}
-			return (cfg.Length == 5 + 32) ? cfg : null;
+			return (cfg.Length == cfgSettingNames.Length + keyCodeArray.Length) ? cfg : null;
 		}
 
 		private void WriteCfgFile()
 		{
 			int[] settings = new int[] { prev_ledBrightness_index, prev_jackLedBrightness_index, prev_buzzer_index, prev_buzzerPeriod_index, prev_keypadType_index };
 			StringBuilder text = new StringBuilder("[Nav-Pad]" + Environment.NewLine);
-			for (int i = 0; i < 5; i++){
+			for (int i = 0; i < cfgSettingNames.Length; i++){
 				text.AppendLine(cfgSettingNames[i] + "=" + settings[i]);
 			}
 			text.AppendLine("KeyTable=" + BitConverter.ToString(keyCodeArray).Replace('-', ' '));
@@ -1116,10 +1116,10 @@ namespace keymat_usb_encoder
 
 			byte[] cfg = ReadCfgFile(CfgFileName);
 			bool sent = (cfg != null);
-			for (byte setting = 1; sent && setting <= 5; setting++){
+			for (byte setting = 1; sent && setting <= cfgSettingNames.Length; setting++){
 				sent = Module1.hid_command(Module1.CMD_SET_SETTING, setting, cfg[setting - 1]) != null;
 			}
-			if (sent && Module1.hid_command(Module1.CMD_SET_KEYTABLE, cfg.Skip(5).ToArray()) != null && GetDeviceStatusMessage() == 0){
+			if (sent && Module1.hid_command(Module1.CMD_SET_KEYTABLE, cfg.Skip(cfgSettingNames.Length).ToArray()) != null && GetDeviceStatusMessage() == 0){
 				ShowDeviceStatus();
 			} else {
 				MessageBox.Show("Reset From Configuration File-Unable to send " + CfgFileName + " to the Nav-Pad™.." + Environment.NewLine, "Norvane Nav-Pad™", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
