@@ -36,7 +36,7 @@ namespace keymat_usb_encoder
             this.button10 = new System.Windows.Forms.Button();
             this.button11 = new System.Windows.Forms.Button();
             this.ledBrightnessCbox = new System.Windows.Forms.ComboBox();
-            this.ledColourCbox = new System.Windows.Forms.ComboBox();
+            this.jackLedBrightnessCbox = new System.Windows.Forms.ComboBox();
             this.buzzerCbox = new System.Windows.Forms.ComboBox();
             this.buzzerPeriodCbox = new System.Windows.Forms.ComboBox();
             this.keypadTypeCbox = new System.Windows.Forms.ComboBox();
@@ -150,15 +150,15 @@ namespace keymat_usb_encoder
             this.ledBrightnessCbox.SelectionChangeCommitted += new System.EventHandler(this.ledBrightnessCbox_SelectionChangeCommitted);
             this.ledBrightnessCbox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ledBrightnessCbox_KeyPress);
             //
-            //ledColourCbox
+            //jackLedBrightnessCbox
             //
-            this.ledColourCbox.BackColor = SystemColors.Control;
-            this.ledColourCbox.DropDownHeight = 105;
-            this.ledColourCbox.Enabled = false;
-            this.ledColourCbox.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.ledColourCbox.FormattingEnabled = true;
-            this.ledColourCbox.IntegralHeight = false;
-            this.ledColourCbox.Items.AddRange(new object[] {
+            this.jackLedBrightnessCbox.BackColor = SystemColors.Control;
+            this.jackLedBrightnessCbox.DropDownHeight = 105;
+            this.jackLedBrightnessCbox.Enabled = false;
+            this.jackLedBrightnessCbox.Font = new System.Drawing.Font("Microsoft Sans Serif", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.jackLedBrightnessCbox.FormattingEnabled = true;
+            this.jackLedBrightnessCbox.IntegralHeight = false;
+            this.jackLedBrightnessCbox.Items.AddRange(new object[] {
 			"JACK LED Brightness - 0",
 			"JACK LED Brightness - 1",
 			"JACK LED Brightness - 2",
@@ -169,14 +169,14 @@ namespace keymat_usb_encoder
 			"JACK LED Brightness - 7",
 			"JACK LED Brightness - 8",
 			"JACK LED Brightness - 9"});
-            this.ledColourCbox.Location = new System.Drawing.Point(632, 173);
-            this.ledColourCbox.Margin = new System.Windows.Forms.Padding(2);
-            this.ledColourCbox.Name = "ledColourCbox";
-            this.ledColourCbox.Size = new System.Drawing.Size(207, 28);
-            this.ledColourCbox.TabIndex = 18;
-            this.ledColourCbox.Text = "JACK LED Brightness - 0";
-            this.ledColourCbox.SelectionChangeCommitted += new System.EventHandler(this.ledColourCbox_SelectionChangeCommitted);
-            this.ledColourCbox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ledColourCbox_KeyPress);
+            this.jackLedBrightnessCbox.Location = new System.Drawing.Point(632, 173);
+            this.jackLedBrightnessCbox.Margin = new System.Windows.Forms.Padding(2);
+            this.jackLedBrightnessCbox.Name = "jackLedBrightnessCbox";
+            this.jackLedBrightnessCbox.Size = new System.Drawing.Size(207, 28);
+            this.jackLedBrightnessCbox.TabIndex = 18;
+            this.jackLedBrightnessCbox.Text = "JACK LED Brightness - 0";
+            this.jackLedBrightnessCbox.SelectionChangeCommitted += new System.EventHandler(this.jackLedBrightnessCbox_SelectionChangeCommitted);
+            this.jackLedBrightnessCbox.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.jackLedBrightnessCbox_KeyPress);
             //
             //buzzerCbox
             //
@@ -404,7 +404,7 @@ namespace keymat_usb_encoder
             this.Controls.Add(this.keypadTypeCbox);
             this.Controls.Add(this.buzzerPeriodCbox);
             this.Controls.Add(this.buzzerCbox);
-            this.Controls.Add(this.ledColourCbox);
+            this.Controls.Add(this.jackLedBrightnessCbox);
             this.Controls.Add(this.ledBrightnessCbox);
             this.Controls.Add(this.button11);
             this.Controls.Add(this.button10);
@@ -435,7 +435,7 @@ namespace keymat_usb_encoder
 		internal Button button10;
 		internal Button button11;
         internal ComboBox ledBrightnessCbox;
-		internal ComboBox ledColourCbox;
+		internal ComboBox jackLedBrightnessCbox;
 		internal ComboBox buzzerCbox;
 		internal ComboBox buzzerPeriodCbox;
 		internal ComboBox keypadTypeCbox;

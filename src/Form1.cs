@@ -41,9 +41,9 @@ namespace keymat_usb_encoder
 			}
 			
 			if ((prev_options_fitted & 1) == 0){
-				ledColourCbox.Enabled = true;
+				jackLedBrightnessCbox.Enabled = true;
 			} else {
-				ledColourCbox.Enabled = btnEnabled;
+				jackLedBrightnessCbox.Enabled = btnEnabled;
 			}
 			
 			if ((prev_options_fitted & 4) == 0){
@@ -852,9 +852,9 @@ namespace keymat_usb_encoder
 		}
 		
 		//
-		//disable interaction with ledColourCbox
+		//disable interaction with jackLedBrightnessCbox
 		//
-		private void ledColourCbox_KeyPress(object sender, KeyPressEventArgs e)
+		private void jackLedBrightnessCbox_KeyPress(object sender, KeyPressEventArgs e)
 		{
 			e.Handled = true;
 		}
@@ -938,7 +938,7 @@ namespace keymat_usb_encoder
 		private void ShowDeviceStatus()
 		{
 			AddComboText(this, ledBrightnessCbox, 2, prev_ledBrightness_index, "");
-			AddComboText(this, ledColourCbox, 2, prev_jackLedBrightness_index, "");
+			AddComboText(this, jackLedBrightnessCbox, 2, prev_jackLedBrightness_index, "");
 			AddComboText(this, buzzerCbox, 2, prev_buzzer_index, "");
 			AddComboText(this, buzzerPeriodCbox, 2, prev_buzzerPeriod_index, "");
 			// Code table indices 0-2 are the Default, Alternate and Customise tables of the
@@ -971,10 +971,10 @@ namespace keymat_usb_encoder
 			}
 		}
 
-		private void ledColourCbox_SelectionChangeCommitted(object sender, EventArgs e)
+		private void jackLedBrightnessCbox_SelectionChangeCommitted(object sender, EventArgs e)
 		{
-			if (SendSetting(2, ledColourCbox.SelectedIndex, ledColourCbox, prev_jackLedBrightness_index)){
-				prev_jackLedBrightness_index = ledColourCbox.SelectedIndex;
+			if (SendSetting(2, jackLedBrightnessCbox.SelectedIndex, jackLedBrightnessCbox, prev_jackLedBrightness_index)){
+				prev_jackLedBrightness_index = jackLedBrightnessCbox.SelectedIndex;
 			}
 		}
 

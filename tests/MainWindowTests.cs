@@ -15,7 +15,7 @@ namespace NavPad.Tests
 			Run("button11_Click");
 
 			Assert.Equal(new[] { 7, 4, 1, 3, 4, 7, 2 }, new[] { form.prev_ledBrightness_index, form.prev_jackLedBrightness_index, form.prev_buzzer_index, form.prev_buzzerPeriod_index, form.prev_keypadType_index, form.prev_options_fitted, form.noOfWayKeypad });
-			Assert.Equal(new[] { 7, 4, 1, 3, 1 }, new[] { form.ledBrightnessCbox.SelectedIndex, form.ledColourCbox.SelectedIndex, form.buzzerCbox.SelectedIndex, form.buzzerPeriodCbox.SelectedIndex, form.keypadTypeCbox.SelectedIndex });
+			Assert.Equal(new[] { 7, 4, 1, 3, 1 }, new[] { form.ledBrightnessCbox.SelectedIndex, form.jackLedBrightnessCbox.SelectedIndex, form.buzzerCbox.SelectedIndex, form.buzzerPeriodCbox.SelectedIndex, form.keypadTypeCbox.SelectedIndex });
 			Assert.Equal(0xE1, Form1.keyCodeArray[0]);
 			Assert.Equal(0x04, Form1.keyCodeArray[31]);
 			Assert.Equal("Nav-Pad™ found: 12Way Keypad" + Environment.NewLine + "Firmware Version: 2.10    Serial Number: NP-TEST-01", form.richTextBox1.Text);
@@ -51,8 +51,8 @@ namespace NavPad.Tests
 			Run("button11_Click");
 			form.ledBrightnessCbox.SelectedIndex = 2;
 			Run("ledBrightnessCbox_SelectionChangeCommitted");
-			form.ledColourCbox.SelectedIndex = 9;
-			Run("ledColourCbox_SelectionChangeCommitted");
+			form.jackLedBrightnessCbox.SelectedIndex = 9;
+			Run("jackLedBrightnessCbox_SelectionChangeCommitted");
 			form.buzzerCbox.SelectedIndex = 0;
 			Run("buzzerCbox_SelectionChangeCommitted");
 			form.buzzerPeriodCbox.SelectedIndex = 8;
@@ -87,8 +87,8 @@ namespace NavPad.Tests
 			form.ledBrightnessCbox.SelectedIndex = 2;
 			Run("ledBrightnessCbox_SelectionChangeCommitted");
 			Run("button8_Click");
-			form.ledColourCbox.SelectedIndex = 9;
-			Run("ledColourCbox_SelectionChangeCommitted");
+			form.jackLedBrightnessCbox.SelectedIndex = 9;
+			Run("jackLedBrightnessCbox_SelectionChangeCommitted");
 			Module1.hid_exit_safely(Module1.hid_handle);
 			Run("button11_Click");
 
@@ -115,18 +115,18 @@ namespace NavPad.Tests
 		{
 			form.prev_options_fitted = 0;
 			form.EnableDisableFunctionButtons(false);
-			Assert.True(form.ledBrightnessCbox.Enabled && form.ledColourCbox.Enabled && form.buzzerCbox.Enabled && form.buzzerPeriodCbox.Enabled);
+			Assert.True(form.ledBrightnessCbox.Enabled && form.jackLedBrightnessCbox.Enabled && form.buzzerCbox.Enabled && form.buzzerPeriodCbox.Enabled);
 			Assert.False(form.keypadTypeCbox.Enabled || form.button1.Enabled);
 
 			// Bit 1 set and bit 4 clear: the jack LED box follows, the buzzer pair stays enabled.
 			form.prev_options_fitted = 1;
 			form.EnableDisableFunctionButtons(false);
-			Assert.False(form.ledColourCbox.Enabled);
+			Assert.False(form.jackLedBrightnessCbox.Enabled);
 			Assert.True(form.buzzerCbox.Enabled && form.ledBrightnessCbox.Enabled);
 
 			form.prev_options_fitted = 7;
 			form.EnableDisableFunctionButtons(false);
-			Assert.False(form.ledBrightnessCbox.Enabled || form.ledColourCbox.Enabled || form.buzzerCbox.Enabled || form.buzzerPeriodCbox.Enabled);
+			Assert.False(form.ledBrightnessCbox.Enabled || form.jackLedBrightnessCbox.Enabled || form.buzzerCbox.Enabled || form.buzzerPeriodCbox.Enabled);
 		}
 
 		[Fact]
