@@ -44,11 +44,11 @@ namespace keymat_usb_encoder
             this.button2 = new System.Windows.Forms.Button();
             this.btnLoadFirmware = new System.Windows.Forms.Button();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.aboutStormUSBEncoderConfiguratorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.importCfgFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.exportCfgFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.exitToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.helpToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutStormUSBEncoderConfiguratorToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.richTextBox1 = new System.Windows.Forms.RichTextBox();
@@ -288,8 +288,8 @@ namespace keymat_usb_encoder
             //menuStrip1
             //
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.helpToolStripMenuItem,
-			this.helpToolStripMenuItem1});
+			this.fileToolStripMenuItem,
+			this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Padding = new System.Windows.Forms.Padding(4, 2, 0, 2);
@@ -297,44 +297,44 @@ namespace keymat_usb_encoder
             this.menuStrip1.TabIndex = 27;
             this.menuStrip1.Text = "menuStrip1";
             //
-            //helpToolStripMenuItem
+            //fileToolStripMenuItem
             //
-            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem,
-			this.exitToolStripMenuItem,
-			this.exitToolStripMenuItem1});
-            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
-            this.helpToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
-            this.helpToolStripMenuItem.Text = "File";
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.importCfgFileToolStripMenuItem,
+			this.exportCfgFileToolStripMenuItem,
+			this.exitToolStripMenuItem});
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
+            this.fileToolStripMenuItem.Text = "File";
             //
-            //aboutStormUSBEncoderConfiguratorToolStripMenuItem
+            //importCfgFileToolStripMenuItem
             //
-            this.aboutStormUSBEncoderConfiguratorToolStripMenuItem.Name = "aboutStormUSBEncoderConfiguratorToolStripMenuItem";
-            this.aboutStormUSBEncoderConfiguratorToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
-            this.aboutStormUSBEncoderConfiguratorToolStripMenuItem.Text = "Import Cfg File";
-            this.aboutStormUSBEncoderConfiguratorToolStripMenuItem.Click += new System.EventHandler(this.aboutStormUSBEncoderConfiguratorToolStripMenuItem_Click);
+            this.importCfgFileToolStripMenuItem.Name = "importCfgFileToolStripMenuItem";
+            this.importCfgFileToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
+            this.importCfgFileToolStripMenuItem.Text = "Import Cfg File";
+            this.importCfgFileToolStripMenuItem.Click += new System.EventHandler(this.importCfgFileToolStripMenuItem_Click);
+            //
+            //exportCfgFileToolStripMenuItem
+            //
+            this.exportCfgFileToolStripMenuItem.Name = "exportCfgFileToolStripMenuItem";
+            this.exportCfgFileToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
+            this.exportCfgFileToolStripMenuItem.Text = "Export Cfg File";
+            this.exportCfgFileToolStripMenuItem.Click += new System.EventHandler(this.exportCfgFileToolStripMenuItem_Click);
             //
             //exitToolStripMenuItem
             //
             this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
             this.exitToolStripMenuItem.Size = new System.Drawing.Size(153, 22);
-            this.exitToolStripMenuItem.Text = "Export Cfg File";
+            this.exitToolStripMenuItem.Text = "Exit";
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             //
-            //exitToolStripMenuItem1
+            //helpToolStripMenuItem
             //
-            this.exitToolStripMenuItem1.Name = "exitToolStripMenuItem1";
-            this.exitToolStripMenuItem1.Size = new System.Drawing.Size(153, 22);
-            this.exitToolStripMenuItem1.Text = "Exit";
-            this.exitToolStripMenuItem1.Click += new System.EventHandler(this.exitToolStripMenuItem1_Click);
-            //
-            //helpToolStripMenuItem1
-            //
-            this.helpToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.aboutStormUSBEncoderConfiguratorToolStripMenuItem1});
-            this.helpToolStripMenuItem1.Name = "helpToolStripMenuItem1";
-            this.helpToolStripMenuItem1.Size = new System.Drawing.Size(44, 20);
-            this.helpToolStripMenuItem1.Text = "Help";
+            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+            this.helpToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
+            this.helpToolStripMenuItem.Text = "Help";
             //
             //aboutStormUSBEncoderConfiguratorToolStripMenuItem1
             //
@@ -443,11 +443,11 @@ namespace keymat_usb_encoder
 		internal Button button2;
         internal Button btnLoadFirmware;
         internal MenuStrip menuStrip1;
-        internal ToolStripMenuItem helpToolStripMenuItem;
-        internal ToolStripMenuItem aboutStormUSBEncoderConfiguratorToolStripMenuItem;
+        internal ToolStripMenuItem fileToolStripMenuItem;
+        internal ToolStripMenuItem importCfgFileToolStripMenuItem;
+        internal ToolStripMenuItem exportCfgFileToolStripMenuItem;
         internal ToolStripMenuItem exitToolStripMenuItem;
-        internal ToolStripMenuItem exitToolStripMenuItem1;
-        internal ToolStripMenuItem helpToolStripMenuItem1;
+        internal ToolStripMenuItem helpToolStripMenuItem;
         internal ToolStripMenuItem aboutStormUSBEncoderConfiguratorToolStripMenuItem1;
         internal StatusStrip statusStrip1;
         internal RichTextBox richTextBox1;

@@ -875,7 +875,7 @@ namespace keymat_usb_encoder
 			e.Handled = true;
 		}
 		
-		private void exitToolStripMenuItem1_Click(object sender, EventArgs e)
+		private void exitToolStripMenuItem_Click(object sender, EventArgs e)
 		{
             //Close the port
             if (Module1.hid_handle != IntPtr.Zero){
@@ -1073,7 +1073,7 @@ namespace keymat_usb_encoder
 		//
 		//Import Cfg File
 		//
-		private void aboutStormUSBEncoderConfiguratorToolStripMenuItem_Click(object sender, EventArgs e)
+		private void importCfgFileToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (openFileDialogBrowse.ShowDialog() == DialogResult.OK){
 				ImportCfgFile(openFileDialogBrowse.FileName);
@@ -1092,7 +1092,7 @@ namespace keymat_usb_encoder
 		//
 		//Export Cfg File
 		//
-		private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+		private void exportCfgFileToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			if (folderBrowserDialog1.ShowDialog() == DialogResult.OK){
 				ExportCfgFile(folderBrowserDialog1.SelectedPath);

@@ -37,7 +37,7 @@ namespace NavPad.Tests
 		{
 			PlugIn();
 			Run("button11_Click");
-			Run("exitToolStripMenuItem1_Click");
+			Run("exitToolStripMenuItem_Click");
 			// Takes up the quit message of Application.Exit, which would end a later test's message box.
 			Application.DoEvents();
 
