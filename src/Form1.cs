@@ -295,183 +295,183 @@ namespace keymat_usb_encoder
 						My12way_layout ez12set = new My12way_layout();
 
 						//Key1
-                        int code1 = keyCodeArray[(((0) * 2) + 0)];
-						if (code1 >= 224){
-							code1 = code1 - 223;
+                        int mod_code1 = keyCodeArray[(((0) * 2) + 0)];
+						if (mod_code1 >= 224){
+							mod_code1 = mod_code1 - 223;
 						}
-						ez12set.currentM1Code = code1;
+						ez12set.currentM1Code = mod_code1;
 						
-                        int code2 = keyCodeArray[(((0) * 2) + 1)];
-						ez12set.currentK1Code = code2;
-						if (code2 < 0x10) {
-							ez12set.key1Btn.Text = "0x0" + Convert.ToString(code2, 16).ToUpper();
+                        int key_code1 = keyCodeArray[(((0) * 2) + 1)];
+						ez12set.currentK1Code = key_code1;
+						if (key_code1 < 0x10) {
+							ez12set.key1Btn.Text = "0x0" + Convert.ToString(key_code1, 16).ToUpper();
 						} else {
-							ez12set.key1Btn.Text = "0x" + Convert.ToString(code2, 16).ToUpper();
+							ez12set.key1Btn.Text = "0x" + Convert.ToString(key_code1, 16).ToUpper();
 						}
 						
 						//Key2
-                        int code3 = keyCodeArray[(((1) * 2) + 0)];
-						if (code3 >= 224){
-							code3 = code3 - 223;
+                        int mod_code2 = keyCodeArray[(((1) * 2) + 0)];
+						if (mod_code2 >= 224){
+							mod_code2 = mod_code2 - 223;
 						}
-						ez12set.currentM2Code = code3;
+						ez12set.currentM2Code = mod_code2;
 						
-                        int code4 = keyCodeArray[(((1) * 2) + 1)];
-						ez12set.currentK2Code = code4;
-						if (code4 < 0x10) {
-							ez12set.key2Btn.Text = "0x0" + Convert.ToString(code4, 16).ToUpper();
+                        int key_code2 = keyCodeArray[(((1) * 2) + 1)];
+						ez12set.currentK2Code = key_code2;
+						if (key_code2 < 0x10) {
+							ez12set.key2Btn.Text = "0x0" + Convert.ToString(key_code2, 16).ToUpper();
 						} else {
-							ez12set.key2Btn.Text = "0x" + Convert.ToString(code4, 16).ToUpper();
+							ez12set.key2Btn.Text = "0x" + Convert.ToString(key_code2, 16).ToUpper();
 						}
 						
 						//Key3
-                        int code5 = keyCodeArray[(((2) * 2) + 0)];
-						if (code5 >= 224){
-							code5 = code5 - 223;
+                        int mod_code3 = keyCodeArray[(((2) * 2) + 0)];
+						if (mod_code3 >= 224){
+							mod_code3 = mod_code3 - 223;
 						}
-						ez12set.currentM3Code = code5;
+						ez12set.currentM3Code = mod_code3;
 						
-                        int code6 = keyCodeArray[(((2) * 2) + 1)];
-						ez12set.currentK3Code = code6;
-						if (code6 < 0x10){
-							ez12set.key3Btn.Text = "0x0" + Convert.ToString(code6, 16).ToUpper();
+                        int key_code3 = keyCodeArray[(((2) * 2) + 1)];
+						ez12set.currentK3Code = key_code3;
+						if (key_code3 < 0x10){
+							ez12set.key3Btn.Text = "0x0" + Convert.ToString(key_code3, 16).ToUpper();
 						} else {
-							ez12set.key3Btn.Text = "0x" + Convert.ToString(code6, 16).ToUpper();
+							ez12set.key3Btn.Text = "0x" + Convert.ToString(key_code3, 16).ToUpper();
 						}
 						
 						//Key4
-                        int code7 = keyCodeArray[(((3) * 2) + 0)];
-						if (code7 >= 224){
-							code7 = code7 - 223;
+                        int mod_code4 = keyCodeArray[(((3) * 2) + 0)];
+						if (mod_code4 >= 224){
+							mod_code4 = mod_code4 - 223;
 						}
-						ez12set.currentM4Code = code7;
+						ez12set.currentM4Code = mod_code4;
 						
-                        int code8 = keyCodeArray[(((3) * 2) + 1)];
-						ez12set.currentK4Code = code8;
-						if (code8 < 0x10){
-							ez12set.key4Btn.Text = "0x0" + Convert.ToString(code8, 16).ToUpper();
+                        int key_code4 = keyCodeArray[(((3) * 2) + 1)];
+						ez12set.currentK4Code = key_code4;
+						if (key_code4 < 0x10){
+							ez12set.key4Btn.Text = "0x0" + Convert.ToString(key_code4, 16).ToUpper();
 						} else {
-							ez12set.key4Btn.Text = "0x" + Convert.ToString(code8, 16).ToUpper();
+							ez12set.key4Btn.Text = "0x" + Convert.ToString(key_code4, 16).ToUpper();
 						}
 						
 						//Key5
-                        int code9 = keyCodeArray[(((4) * 2) + 0)];
-						if (code9 >= 224){
-							code9 = code9 - 223;
+                        int mod_code5 = keyCodeArray[(((4) * 2) + 0)];
+						if (mod_code5 >= 224){
+							mod_code5 = mod_code5 - 223;
 						}
-						ez12set.currentM5Code = code9;
+						ez12set.currentM5Code = mod_code5;
 						
-                        int code10 = keyCodeArray[(((4) * 2) + 1)];
-						ez12set.currentK5Code = code10;
-						if (code10 < 0x10){
-							ez12set.key5Btn.Text = "0x0" + Convert.ToString(code10, 16).ToUpper();
+                        int key_code5 = keyCodeArray[(((4) * 2) + 1)];
+						ez12set.currentK5Code = key_code5;
+						if (key_code5 < 0x10){
+							ez12set.key5Btn.Text = "0x0" + Convert.ToString(key_code5, 16).ToUpper();
 						} else {
-							ez12set.key5Btn.Text = "0x" + Convert.ToString(code10, 16).ToUpper();
+							ez12set.key5Btn.Text = "0x" + Convert.ToString(key_code5, 16).ToUpper();
 						}
 						
 						//Key6
-                        int code11 = keyCodeArray[(((5) * 2) + 0)];
-						if (code11 >= 224){
-							code11 = code11 - 223;
+                        int mod_code6 = keyCodeArray[(((5) * 2) + 0)];
+						if (mod_code6 >= 224){
+							mod_code6 = mod_code6 - 223;
 						}
-						ez12set.currentM6Code = code11;
+						ez12set.currentM6Code = mod_code6;
 						
-                        int code12 = keyCodeArray[(((5) * 2) + 1)];
-						ez12set.currentK6Code = code12;
-						if (code12 < 0x10){
-							ez12set.key6Btn.Text = "0x0" + Convert.ToString(code12, 16).ToUpper();
+                        int key_code6 = keyCodeArray[(((5) * 2) + 1)];
+						ez12set.currentK6Code = key_code6;
+						if (key_code6 < 0x10){
+							ez12set.key6Btn.Text = "0x0" + Convert.ToString(key_code6, 16).ToUpper();
 						} else {
-							ez12set.key6Btn.Text = "0x" + Convert.ToString(code12, 16).ToUpper();
+							ez12set.key6Btn.Text = "0x" + Convert.ToString(key_code6, 16).ToUpper();
 						}
 						
 						//Key7
-                        int code13 = keyCodeArray[(((6) * 2) + 0)];
-						if (code13 >= 224){
-							code13 = code13 - 223;
+                        int mod_code7 = keyCodeArray[(((6) * 2) + 0)];
+						if (mod_code7 >= 224){
+							mod_code7 = mod_code7 - 223;
 						}
-						ez12set.currentM7Code = code13;
+						ez12set.currentM7Code = mod_code7;
 						
-                        int code14 = keyCodeArray[(((6) * 2) + 1)];
-						ez12set.currentK7Code = code14;
-						if (code14 < 0x10){
-							ez12set.key7Btn.Text = "0x0" + Convert.ToString(code14, 16).ToUpper();
+                        int key_code7 = keyCodeArray[(((6) * 2) + 1)];
+						ez12set.currentK7Code = key_code7;
+						if (key_code7 < 0x10){
+							ez12set.key7Btn.Text = "0x0" + Convert.ToString(key_code7, 16).ToUpper();
 						} else {
-							ez12set.key7Btn.Text = "0x" + Convert.ToString(code14, 16).ToUpper();
+							ez12set.key7Btn.Text = "0x" + Convert.ToString(key_code7, 16).ToUpper();
 						}
 						
 						//Key8
-                        int code15 = keyCodeArray[(((7) * 2) + 0)];
-						if (code15 >= 224){
-							code15 = code15 - 223;
+                        int mod_code8 = keyCodeArray[(((7) * 2) + 0)];
+						if (mod_code8 >= 224){
+							mod_code8 = mod_code8 - 223;
 						}
-						ez12set.currentM8Code = code15;
+						ez12set.currentM8Code = mod_code8;
 						
-                        int code16 = keyCodeArray[(((7) * 2) + 1)];
-						ez12set.currentK8Code = code16;
-						if (code16 < 0x10){
-							ez12set.key8Btn.Text = "0x0" + Convert.ToString(code16, 16).ToUpper();
+                        int key_code8 = keyCodeArray[(((7) * 2) + 1)];
+						ez12set.currentK8Code = key_code8;
+						if (key_code8 < 0x10){
+							ez12set.key8Btn.Text = "0x0" + Convert.ToString(key_code8, 16).ToUpper();
 						} else {
-							ez12set.key8Btn.Text = "0x" + Convert.ToString(code16, 16).ToUpper();
+							ez12set.key8Btn.Text = "0x" + Convert.ToString(key_code8, 16).ToUpper();
 						}
 						
 						//Key9
-                        int code17 = keyCodeArray[(((8) * 2) + 0)];
-						if (code17 >= 224){
-							code17 = code17 - 223;
+                        int mod_code9 = keyCodeArray[(((8) * 2) + 0)];
+						if (mod_code9 >= 224){
+							mod_code9 = mod_code9 - 223;
 						}
-						ez12set.currentM9Code = code17;
+						ez12set.currentM9Code = mod_code9;
 						
-                        int code18 = keyCodeArray[(((8) * 2) + 1)];
-						ez12set.currentK9Code = code18;
-						if (code18 < 0x10){
-							ez12set.key9Btn.Text = "0x0" + Convert.ToString(code18, 16).ToUpper();
+                        int key_code9 = keyCodeArray[(((8) * 2) + 1)];
+						ez12set.currentK9Code = key_code9;
+						if (key_code9 < 0x10){
+							ez12set.key9Btn.Text = "0x0" + Convert.ToString(key_code9, 16).ToUpper();
 						} else {
-							ez12set.key9Btn.Text = "0x" + Convert.ToString(code18, 16).ToUpper();
+							ez12set.key9Btn.Text = "0x" + Convert.ToString(key_code9, 16).ToUpper();
 						}
 						
 						//Key10
-                        int code19 = keyCodeArray[(((9) * 2) + 0)];
-						if (code19 >= 224){
-							code19 = code19 - 223;
+                        int mod_code10 = keyCodeArray[(((9) * 2) + 0)];
+						if (mod_code10 >= 224){
+							mod_code10 = mod_code10 - 223;
 						}
-						ez12set.currentM10Code = code19;
+						ez12set.currentM10Code = mod_code10;
 						
-                        int code20 = keyCodeArray[(((9) * 2) + 1)];
-						ez12set.currentK10Code = code20;
-						if (code20 < 0x10){
-							ez12set.key10Btn.Text = "0x0" + Convert.ToString(code20, 16).ToUpper();
+                        int key_code10 = keyCodeArray[(((9) * 2) + 1)];
+						ez12set.currentK10Code = key_code10;
+						if (key_code10 < 0x10){
+							ez12set.key10Btn.Text = "0x0" + Convert.ToString(key_code10, 16).ToUpper();
 						} else {
-							ez12set.key10Btn.Text = "0x" + Convert.ToString(code20, 16).ToUpper();
+							ez12set.key10Btn.Text = "0x" + Convert.ToString(key_code10, 16).ToUpper();
 						}
 						
 						//Key11
-                        int code21 = keyCodeArray[(((10) * 2) + 0)];
-						if (code21 >= 224){
-							code21 = code21 - 223;
+                        int mod_code11 = keyCodeArray[(((10) * 2) + 0)];
+						if (mod_code11 >= 224){
+							mod_code11 = mod_code11 - 223;
 						}
-						ez12set.currentM11Code = code21;
+						ez12set.currentM11Code = mod_code11;
 						
-                        int code22 = keyCodeArray[(((10) * 2) + 1)];
-						ez12set.currentK11Code = code22;
-						if (code22 < 0x10){
-							ez12set.key11Btn.Text = "0x0" + Convert.ToString(code22, 16).ToUpper();
+                        int key_code11 = keyCodeArray[(((10) * 2) + 1)];
+						ez12set.currentK11Code = key_code11;
+						if (key_code11 < 0x10){
+							ez12set.key11Btn.Text = "0x0" + Convert.ToString(key_code11, 16).ToUpper();
 						} else {
-							ez12set.key11Btn.Text = "0x" + Convert.ToString(code22, 16).ToUpper();
+							ez12set.key11Btn.Text = "0x" + Convert.ToString(key_code11, 16).ToUpper();
 						}
 						
 						//Key12
-                        int code23 = keyCodeArray[(((11) * 2) + 0)];
-						if (code23 >= 224){
-							code23 = code23 - 223;
+                        int mod_code12 = keyCodeArray[(((11) * 2) + 0)];
+						if (mod_code12 >= 224){
+							mod_code12 = mod_code12 - 223;
 						}
-						ez12set.currentM12Code = code23;
+						ez12set.currentM12Code = mod_code12;
 						
-                        int code24 = keyCodeArray[(((11) * 2) + 1)];
-						ez12set.currentK12Code = code24;
-						if (code24 < 0x10){
-							ez12set.key12Btn.Text = "0x0" + Convert.ToString(code24, 16).ToUpper();
+                        int key_code12 = keyCodeArray[(((11) * 2) + 1)];
+						ez12set.currentK12Code = key_code12;
+						if (key_code12 < 0x10){
+							ez12set.key12Btn.Text = "0x0" + Convert.ToString(key_code12, 16).ToUpper();
 						} else {
-							ez12set.key12Btn.Text = "0x" + Convert.ToString(code24, 16).ToUpper();
+							ez12set.key12Btn.Text = "0x" + Convert.ToString(key_code12, 16).ToUpper();
 						}
 						
 						// This uses the same modeless, owned display as the 5/6/8-way editor.
