@@ -83,11 +83,11 @@ static int write_image(hid_device *dev)
 /* Carries out one command report and returns its status: 0 when the pad took it. */
 static int run_command(hid_device *dev, const unsigned char *cmd, unsigned char *answer)
 {
-	size_t length;
+	size_t i, length;
 	switch (cmd[0]) {
 	case CMD_GET_STATUS:
-		for (length = 0; length < 5; length++)
-			answer[2 + length] = dev->settings[length];
+		for (i = 0; i < 5; i++)
+			answer[2 + i] = dev->settings[i];
 		answer[7] = dev->options_fitted;
 		answer[8] = dev->way_index;
 		memcpy(answer + 9, dev->keys, 32);
